@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using POTENCE_NEWTON.USB_DEVICE;
+using static POTENCE_NEWTON.USB_DEVICE;
 using System.IO;
 
 namespace InterfacePotence
@@ -49,7 +49,7 @@ namespace InterfacePotence
 			{
 				current = CSV_File.ReadLine();
 				string[] fields = current.Split(cut2colon);
-				string target = Path.GetFullPath(dest_path + "\\" + fields[0] + ".csv");
+				string target = Path.GetFullPath(Path.Combine(dest_path, fields[0] + ".csv"));
 				if (!target.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
 					continue;
 				savePRG_line_to_File(current, target);

@@ -1351,7 +1351,7 @@ namespace InterfacePotence
 
             device.Send_Command(0x66);
 
-            System.Diagnostics.Process.Start(baseDir+"\\Bootloader\\USBBootloader.exe");
+            System.Diagnostics.Process.Start(Path.Combine(baseDir, "Bootloader", "USBBootloader.exe"));
             this.Close();
         }
 
@@ -1437,7 +1437,7 @@ namespace InterfacePotence
         private void storeSTATLocal()
         {
             StreamWriter _STW;
-            string FileName = InterfaceParameters.global_PARAMS.PATH_STAT_Local + "\\" + device.prms_sys[device.active_device_No].Device_SN + "_STAT.csv";
+            string FileName = Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Local, device.prms_sys[device.active_device_No].Device_SN + "_STAT.csv");
             timer_Mesure.Enabled = false;
             device.Send_Command(0xfb);
 
@@ -1493,8 +1493,8 @@ namespace InterfacePotence
                 for (int i = 0; i < localFiles.Length; i++)
                 {
                     StreamReader _STW = new StreamReader(localFiles[i]);
-                    if (File.Exists(InterfaceParameters.global_PARAMS.PATH_STAT_Network + "\\" + Path.GetFileName(localFiles[i]))) _STW.ReadLine();
-                    File.AppendAllText(InterfaceParameters.global_PARAMS.PATH_STAT_Network + "\\" + Path.GetFileName(localFiles[i]), _STW.ReadToEnd());
+                    if (File.Exists(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])))) _STW.ReadLine();
+                    File.AppendAllText(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])), _STW.ReadToEnd());
                     _STW.Close();
                     File.Delete(localFiles[i]);
                 }
@@ -1511,7 +1511,7 @@ namespace InterfacePotence
             {
                 string errorMsg = t.Exception.Message +"\n\nStack Trace:\n" + t.Exception.StackTrace;
 
-                StreamWriter _STW = new StreamWriter(InterfaceParameters.global_PARAMS.PATH_STAT_Local + "\\error.log", true);
+                StreamWriter _STW = new StreamWriter(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Local, "error.log"), true);
                 _STW.WriteLine(DateTime.Now.ToString("dd/MM/00yy H:mm:ss"));
                 _STW.WriteLine(errorMsg);
                 _STW.Close();

@@ -1,11 +1,28 @@
-namespace PotenceNewton.Properties {
+namespace InterfacePotence.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
         
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
         public Settings() {
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Programme_defaut.csv")]
+        public string defaultProgFilename {
+            get {
+                return ((string)(this["defaultProgFilename"]));
+            }
         }
         
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
