@@ -112,14 +112,14 @@ namespace POTENCE_NEWTON
             }
         }
 
-        // Échantillons (adc 0–65535, broche 0–4) rejoués en boucle, un par 0xFC ; vide : charge 0 sur la broche 0.
+        // Échantillons (adc 0–65535, broche 0–255) rejoués en boucle, un par 0xFC ; vide : charge 0 sur la broche 0.
         public static void DefinirEchantillons(int potence, IEnumerable<(int adc, int broche)> echantillons)
         {
             List<int[]> l = new List<int[]>();
             foreach (var e in echantillons)
             {
                 if (e.adc < 0 || e.adc > 0xFFFF) throw new ArgumentOutOfRangeException("adc", e.adc, "0 à 65535");
-                if (e.broche < 0 || e.broche > 4) throw new ArgumentOutOfRangeException("broche", e.broche, "0 à 4");
+                if (e.broche < 0 || e.broche > 0xFF) throw new ArgumentOutOfRangeException("broche", e.broche, "0 à 255");
                 l.Add(new[] { e.adc, e.broche });
             }
             lock (verrou) { Potence p = Trouver(potence); p.echantillons = l; p.position = 0; }
@@ -154,7 +154,7 @@ namespace POTENCE_NEWTON
                 string[] c = ligne.Split(';');
                 int adc, broche = 0;
                 if (!int.TryParse(c[0].Trim(), out adc) || (c.Length > 1 && !int.TryParse(c[1].Trim(), out broche))) continue;
-                l.Add(new[] { Math.Min(Math.Max(adc, 0), 0xFFFF), Math.Min(Math.Max(broche, 0), 4) });
+                l.Add(new[] { Math.Min(Math.Max(adc, 0), 0xFFFF), Math.Min(Math.Max(broche, 0), 0xFF) });
             }
             return l;
         }
