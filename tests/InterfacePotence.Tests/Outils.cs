@@ -36,10 +36,12 @@ namespace InterfacePotence.Tests
             return d;
         }
 
-        // Ouvre la fenêtre principale comme Program.Main, avec "nombre" potences simulées (Load s'exécute)
-        public static mainGUI Ouvrir(bool maintenance = true, int nombre = 1)
+        // Ouvre la fenêtre principale comme Program.Main, avec "nombre" potences simulées que "brancher"
+        // peut charger avant le Load
+        public static mainGUI Ouvrir(bool maintenance = true, int nombre = 1, Action brancher = null)
         {
             SLUSBXpressDLL.Reinitialiser(nombre);
+            if (brancher != null) brancher();
             var f = new mainGUI(maintenance);
             f.Show();
             return f;
