@@ -26,18 +26,20 @@ namespace InterfacePotence.Tests
             Mesure(f, 5);
         }
 
-        // J6 : tare automatique au démarrage, puis bouton "Tare" : moyenne de 100 lectures moins la tare système
+        // J6 : tare automatique de chaque potence au démarrage, puis bouton "Tare" : moyenne de 100 lectures moins la tare système
         [Fact]
         public void TareAuDemarrageEtParLeBouton()
         {
             Reglages("tare_automatique=True");
             using (var r = new Repondeur())
-            using (var f = Ouvrir(true, 1, () => { Programmer(null, tareSys: 200); DefinirEchantillons(0, 800); }))
+            using (var f = Ouvrir(true, 2, () => { Programmer(null, tareSys: 200); DefinirEchantillons(0, 800); DefinirEchantillons(1, 500); }))
             {
                 var d = Champ<USB_DEVICE>(f, "device");
-                Assert.Contains(r.Messages, m => m.StartsWith("Tarage automatique de la potence n° 1"));
+                Assert.Contains(r.Messages, m => m.StartsWith("Tarage automatique de la potence n° 2"));
                 Assert.Equal(600, TareUtilisateur(d, 0));
+                Assert.Equal(500, TareUtilisateur(d, 1));
                 DefinirEchantillons(0, 1400, 1600);
+                Mesure(f); // la potence chargée devient la potence en place
                 Clic(f, "button_tare");
                 Assert.Equal(1300, TareUtilisateur(d, 0));
             }

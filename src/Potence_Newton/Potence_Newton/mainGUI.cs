@@ -1430,7 +1430,7 @@ namespace InterfacePotence
             if (device.is_PTNC)
             {
                 device.prms_usr[device_number].tare_usr = ((int)getMeanDACValue(device_number, message) - (int)device.prms_sys[device_number].tare);
-                device.Send_Command(0xde); device.Send_Command(0xee);
+                device.Send_Command(device_number, 0xde); device.Send_Command(device_number, 0xee);
             }
         }
 
