@@ -21,7 +21,14 @@ namespace InterfacePotence
 			CSV_File.SetDelimiters(";");
 			CSV_File.CommentTokens = new string[] { "Programme" };
 			prgm = new PROGRAM_CHSG();
-			CSV_Read();
+			try
+			{
+				CSV_Read();
+			}
+			finally
+			{
+				CSV_File.Close();
+			}
 		}
 
 		public void savePRG_line_to_File(string prg_line, string dest_file)
@@ -54,6 +61,7 @@ namespace InterfacePotence
 					continue;
 				savePRG_line_to_File(current, target);
 			}
+			CSV_File.Close();
 		}
 
 		public void CSV_Read()

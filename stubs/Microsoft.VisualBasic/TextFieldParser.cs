@@ -1,6 +1,7 @@
 // Stand-in de Microsoft.VisualBasic.FileIO.TextFieldParser : Mono sous Debian n'a pas d'exécution
 // de Microsoft.VisualBasic et aucun paquet n'en apporte une pour net48. Seuls les membres appelés
-// par le programme sont là : lecture de lignes délimitées, lignes de commentaire et lignes vides sautées.
+// par le programme sont là : lecture de lignes délimitées, lignes de commentaire et lignes vides sautées,
+// fermeture.
 using System;
 using System.IO;
 
@@ -69,6 +70,12 @@ namespace Microsoft.VisualBasic.FileIO
             }
             while (ligne != null && EstIgnoree(ligne));
             return ligne == null ? null : ligne.Split(delimiteurs, StringSplitOptions.None);
+        }
+
+        // Ferme le fichier
+        public void Close()
+        {
+            lecteur.Close();
         }
 
         private bool EstIgnoree(string ligne)

@@ -98,7 +98,7 @@ namespace InterfacePotence.Tests
                     Assert.Contains("tare", r.Messages[1]);
                     Assert.Equal(300, TareUtilisateur(d, 1));
                     d.Send_Command(1, 0xBF);
-                    Assert.InRange((d.DT.AddYears(2000) - DateTime.Now).TotalMinutes, -1, 1);
+                    Assert.InRange((d.DT - DateTime.Now).TotalMinutes, -1, 1);
                     Assert.Equal(ligne, Programme(d, 1));
                     Assert.StartsWith(";;", Programme(d, 0)); // potence 1 inchangée
                 }
@@ -170,6 +170,20 @@ namespace InterfacePotence.Tests
                 Assert.Contains(r.Messages, m => m.Contains("BOOTLOADER"));
             }
             Assert.False(e.is_PTNC);
+
+            // Deux potences, la 1 ne répond plus : elle garde son index jusqu'à la détection suivante,
+            // l'horloge non lue ne lève pas, et ce qui lui est destiné ne va pas à la potence 2
+            Reinitialiser(2);
+            d = new USB_DEVICE();
+            d.open_Devices(d.detect_Device());
+            d.Send_Command(0, 0x66);
+            d.Send_Command(0, 0xBF);
+            d.prms_usr[0].tare_usr = 50;
+            d.Send_Command(0, 0xDE);
+            Assert.Equal(0, TareUtilisateur(d, 1));
+            d.detect_Device();
+            Assert.Equal(1, d.ndev);
+            Assert.Equal("SIM0000002", d.prms_sys[0].Device_SN);
         }
     }
 }

@@ -76,8 +76,8 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J17 : registre i2c écrit puis relu ; horloge réglée à une date puis à l'heure du PC, relue identique
-        // (culture des utilisateurs : rtc_SET lit la date au format de la culture courante)
+        // J17 : registre i2c écrit puis relu ; horloge réglée à une date puis à l'heure du PC, relue avec l'année
+        // sur quatre chiffres (poste des utilisateurs, culture fr-FR)
         [Fact]
         public void I2cEtHorloge()
         {
@@ -97,19 +97,17 @@ namespace InterfacePotence.Tests
                 try
                 {
                     Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("fr-FR");
-                    date.Text = "01/02/0025 13:04:05"; // année sur deux chiffres, comme Get_current_Time
+                    date.Text = "01/02/2025 13:04:05";
                     Clic(f, "rtc_SET");
                     date.Text = "";
                     Clic(f, "rtc_GET");
-                    Assert.Equal("01/02/0025 13:04:05", date.Text);
+                    Assert.Equal("01/02/2025 13:04:05", date.Text);
                     date.Text = "";
-                    Clic(f, "Get_current_Time");
-                    string heure = date.Text;
+                    Clic(f, "Get_current_Time"); // année sur deux chiffres : 00aa
                     Clic(f, "rtc_SET");
                     date.Text = "";
                     Clic(f, "rtc_GET");
-                    Assert.Equal(heure, date.Text);
-                    var lue = DateTime.ParseExact(date.Text, "dd/MM/yyyy H:mm:ss", null).AddYears(2000);
+                    var lue = DateTime.ParseExact(date.Text, "dd/MM/yyyy H:mm:ss", null);
                     Assert.InRange((DateTime.Now - lue).TotalSeconds, 0, 5);
                 }
                 finally { Thread.CurrentThread.CurrentCulture = avant; }

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -37,6 +38,17 @@ namespace InterfacePotence.Tests
                 Assert.Equal(40, double.Parse(c[7].Replace(',', '.'), CultureInfo.InvariantCulture));
                 Assert.Equal("SIM0000001", c[10]);
                 Assert.Equal(Champ<TextBox>(f, "USRNM").Text, c[11]);
+                Assert.InRange((DateTime.Now - Champ<USB_DEVICE>(f, "device").pkInfo.rtc).TotalMinutes, 0, 1);
+            }
+
+            // Pic sur une broche hors programme : la ligne n'est pas écrite, mais le fichier est fermé
+            // (en-tête gardé) et la mesure continue
+            File.Delete(Path.Combine(local, "SIM0000001_STAT.csv"));
+            using (var f = Ouvrir(true, 1, () => SLUSBXpressDLL.DefinirEchantillons(0, new[] { (0, 7), (200, 7), (0, 7) })))
+            {
+                Assert.Throws<ArgumentOutOfRangeException>(() => Mesure(f, 10));
+                Assert.Equal(new[] { Entete }, File.ReadAllLines(Path.Combine(local, "SIM0000001_STAT.csv")));
+                Assert.True(Champ<Timer>(f, "timer_Mesure").Enabled);
             }
         }
 

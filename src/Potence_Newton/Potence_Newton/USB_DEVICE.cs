@@ -27,6 +27,7 @@ namespace POTENCE_NEWTON
 
         private List<string> Device_Product_String = new List<string>();
         private List<IntPtr> DeviceHandles = new List<IntPtr>(); //Vector of device handles to discover connected potence's quantity
+        private List<int> Devices_en_defaut = new List<int>(); // potences en échec, fermées à la prochaine détection
         public Boolean is_PTNC = false;
 
         /*********************************************************/
@@ -50,6 +51,10 @@ namespace POTENCE_NEWTON
 
             UInt32 numdevs = 0;
             StringBuilder devname = new StringBuilder(256);
+
+            // Fermer les potences en échec ici, hors de toute commande : les index restent valables pendant les commandes
+            foreach (int i in Devices_en_defaut.Distinct().OrderByDescending(n => n)) close_Device(i);
+            Devices_en_defaut.Clear();
 
             SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_GetNumDevices(ref numdevs);
             if (SLUSBXpressDLL.Status == SLUSBXpressDLL.ERROR_SUCCESS)
@@ -152,12 +157,12 @@ namespace POTENCE_NEWTON
                     if (SLUSBXpressDLL.Status != SLUSBXpressDLL.ERROR_SUCCESS)
                     {
                         if (SLUSBXpressDLL.Status == SLUSBXpressDLL.ERROR_DEVICE_NOT_OPENED)
-                            close_Device(handle_index);
+                            Devices_en_defaut.Add(handle_index);
                     }
                 }
                 catch
                 {
-                    close_Device(handle_index);
+                    Devices_en_defaut.Add(handle_index);
                 }
             }
             return (SLUSBXpressDLL.Status);
@@ -190,7 +195,7 @@ namespace POTENCE_NEWTON
                 }
                 catch
                 {
-                    close_Device(handle_index);
+                    Devices_en_defaut.Add(handle_index);
                 }
             }
             return ((int)numBytesRd);
@@ -304,7 +309,7 @@ namespace POTENCE_NEWTON
                         {
                             pkInfo.Broche = numBytesRd[0];
                             pkInfo.Force = ((UInt32)numBytesRd[1] << 8) + numBytesRd[2];
-                            pkInfo.rtc = new DateTime(numBytesRd[9], numBytesRd[8], numBytesRd[7], numBytesRd[5], numBytesRd[4], numBytesRd[3]);
+                            pkInfo.rtc = new DateTime(2000 + numBytesRd[9], numBytesRd[8], numBytesRd[7], numBytesRd[5], numBytesRd[4], numBytesRd[3]);
                         }
                         break;
 
@@ -387,14 +392,14 @@ namespace POTENCE_NEWTON
                         numBytesWr[4] = (byte)0;
                         numBytesWr[5] = (byte)DT.Day;
                         numBytesWr[6] = (byte)DT.Month;
-                        numBytesWr[7] = (byte)DT.Year;
+                        numBytesWr[7] = (byte)(DT.Year % 100);
                         Send_data(device_index, numBytesWr, 8);
                         break;
 
                     case 0xBF: /* Lire RTC */
                         Send_data(device_index, numBytesWr, 1);
-                        Get_data(device_index, ref numBytesRd, 7);
-                        DT = new DateTime(numBytesRd[6], numBytesRd[5], numBytesRd[4], numBytesRd[2], numBytesRd[1], numBytesRd[0]);
+                        if (Get_data(device_index, ref numBytesRd, 7) == 7)
+                            DT = new DateTime(2000 + numBytesRd[6], numBytesRd[5], numBytesRd[4], numBytesRd[2], numBytesRd[1], numBytesRd[0]);
                         break;
 
                     case 0xCD: /* Lire stream data*/

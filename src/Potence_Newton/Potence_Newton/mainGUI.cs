@@ -96,9 +96,7 @@ namespace InterfacePotence
         {
             device = new USB_DEVICE();
 
-            USB_DEVICE.BRCH_INF initvar = new USB_DEVICE.BRCH_INF();
-
-            Interface_PRG_CHSG.b_info.AddRange(Enumerable.Repeat(initvar, 5));
+            Interface_PRG_CHSG.b_info.AddRange(Enumerable.Range(0, 5).Select(n => new USB_DEVICE.BRCH_INF()));
 
             update_ParamsFromINI();
 
@@ -1088,7 +1086,7 @@ namespace InterfacePotence
             bool isDONE = false;
             try
             {
-                device.DT = Convert.ToDateTime(Display_Date.Text);
+                device.DT = Convert.ToDateTime(Display_Date.Text, new System.Globalization.CultureInfo("fr-FR"));
             }
             catch
             {
@@ -1418,7 +1416,7 @@ namespace InterfacePotence
                     device.Send_Command(device_number, 0xfc);
                     M_value[i] = device.state_crnt[device_number].ADC_F;
                 }
-                Fw.Hide();
+                Fw.Close();
                 timer_Mesure.Enabled = true;
             }
             sigma = StandardDeviation(M_value);
@@ -1436,53 +1434,59 @@ namespace InterfacePotence
 
         private void storeSTATLocal()
         {
-            StreamWriter _STW;
+            StreamWriter _STW = null;
             string FileName = Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Local, device.prms_sys[device.active_device_No].Device_SN + "_STAT.csv");
             timer_Mesure.Enabled = false;
             device.Send_Command(0xfb);
 
-            if (!File.Exists(FileName))
+            try
             {
-                _STW = new StreamWriter(FileName);
-                switch (culture)
+                if (!File.Exists(FileName))
                 {
-                    case "en":
-                        msg = "Date(JJ.MM.AA);Time(HH:MM:SS);Program;Version;Head Nr.;Needle;Load mini[N];Load measured[N];Load maxi[N];Offset beep[N];Devicename; Username; PC-name"; break;
-                    case "de":
-                        msg = "Datum(JJ.MM.AA);Zeit(HH:MM:SS);Programm;Version;Kopf Nr.;Nadel;Kraft mini[N];Gemessene Kraft[N];Kraft maxi[N];Offset beep[N];Gerät-Name; Anwender-Name; PC-Name";break;
-                    default:
-                        msg = "Date(JJ.MM.AA);Heure(HH:MM:SS);Programme;Version;Broche N°;Aiguille;Force mini[N];Force mesurée[N];Force maxi[N];Offset beep[N];Nom de la potence; Nom d'utilisateur; Nom de PC"; break;
+                    _STW = new StreamWriter(FileName);
+                    switch (culture)
+                    {
+                        case "en":
+                            msg = "Date(JJ.MM.AA);Time(HH:MM:SS);Program;Version;Head Nr.;Needle;Load mini[N];Load measured[N];Load maxi[N];Offset beep[N];Devicename; Username; PC-name"; break;
+                        case "de":
+                            msg = "Datum(JJ.MM.AA);Zeit(HH:MM:SS);Programm;Version;Kopf Nr.;Nadel;Kraft mini[N];Gemessene Kraft[N];Kraft maxi[N];Offset beep[N];Gerät-Name; Anwender-Name; PC-Name";break;
+                        default:
+                            msg = "Date(JJ.MM.AA);Heure(HH:MM:SS);Programme;Version;Broche N°;Aiguille;Force mini[N];Force mesurée[N];Force maxi[N];Offset beep[N];Nom de la potence; Nom d'utilisateur; Nom de PC"; break;
+                    }
+                    _STW.WriteLine(msg);
                 }
-                _STW.WriteLine(msg);
+                else _STW = new StreamWriter(FileName, true);
+                string currentSTAT = device.pkInfo.rtc.ToString("dd.MM.yy;H:mm:ss");
+                currentSTAT += ";";
+                currentSTAT += device.prgrm_chsg[device.active_device_No].name.ToString();
+                currentSTAT += ";";
+                currentSTAT += (device.prgrm_chsg[device.active_device_No].version).ToString();
+                currentSTAT += ";";
+                currentSTAT += (no_broche.Value).ToString();
+                currentSTAT += ";";
+                currentSTAT += nom_aiguille.Text;
+                currentSTAT += ";";
+                currentSTAT += device.prgrm_chsg[device.active_device_No].b_info[device.pkInfo.Broche].Fmin.ToString();
+                currentSTAT += ";";
+                currentSTAT += numeric_last_peak.Value.ToString("F1");
+                currentSTAT += ";";
+                currentSTAT += device.prgrm_chsg[device.active_device_No].b_info[device.pkInfo.Broche].Fmax.ToString();
+                currentSTAT += ";";
+                currentSTAT += device.prgrm_chsg[device.active_device_No].b_info[device.pkInfo.Broche].Fbeep.ToString();
+                currentSTAT += ";";
+                currentSTAT += device.prms_sys[device.active_device_No].Device_SN.ToString();
+                currentSTAT += ";";
+                currentSTAT += USRNM.Text;
+                currentSTAT += ";";
+                currentSTAT += Environment.MachineName;
+                _STW.WriteLine(currentSTAT);
             }
-            else _STW = new StreamWriter(FileName, true);
-            string currentSTAT = device.pkInfo.rtc.ToString("dd.MM.yy;H:mm:ss");
-            currentSTAT += ";";
-            currentSTAT += device.prgrm_chsg[device.active_device_No].name.ToString();
-            currentSTAT += ";";
-            currentSTAT += (device.prgrm_chsg[device.active_device_No].version).ToString();
-            currentSTAT += ";";
-            currentSTAT += (no_broche.Value).ToString();
-            currentSTAT += ";";
-            currentSTAT += nom_aiguille.Text;
-            currentSTAT += ";";
-            currentSTAT += device.prgrm_chsg[device.active_device_No].b_info[device.pkInfo.Broche].Fmin.ToString();
-            currentSTAT += ";";
-            currentSTAT += numeric_last_peak.Value.ToString("F1");
-            currentSTAT += ";";
-            currentSTAT += device.prgrm_chsg[device.active_device_No].b_info[device.pkInfo.Broche].Fmax.ToString();
-            currentSTAT += ";";
-            currentSTAT += device.prgrm_chsg[device.active_device_No].b_info[device.pkInfo.Broche].Fbeep.ToString();
-            currentSTAT += ";";
-            currentSTAT += device.prms_sys[device.active_device_No].Device_SN.ToString();
-            currentSTAT += ";";
-            currentSTAT += USRNM.Text;
-            currentSTAT += ";";
-            currentSTAT += Environment.MachineName;
-            _STW.WriteLine(currentSTAT);
-            _STW.Close();
+            finally
+            {
+                if (_STW != null) _STW.Close();
 
-            timer_Mesure.Enabled = true;
+                timer_Mesure.Enabled = true;
+            }
         }
 
         private void storeSTATNetwork()
@@ -1493,9 +1497,12 @@ namespace InterfacePotence
                 for (int i = 0; i < localFiles.Length; i++)
                 {
                     StreamReader _STW = new StreamReader(localFiles[i]);
-                    if (File.Exists(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])))) _STW.ReadLine();
-                    File.AppendAllText(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])), _STW.ReadToEnd());
-                    _STW.Close();
+                    try
+                    {
+                        if (File.Exists(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])))) _STW.ReadLine();
+                        File.AppendAllText(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])), _STW.ReadToEnd());
+                    }
+                    finally { _STW.Close(); }
                     File.Delete(localFiles[i]);
                 }
             }
