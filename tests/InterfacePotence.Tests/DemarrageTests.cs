@@ -10,7 +10,7 @@ namespace InterfacePotence.Tests
 {
     public class DemarrageTests
     {
-        // J1 : sans -P seul l'onglet de mesure ; avec -P les huit onglets
+        // sans -P seul l'onglet de mesure ; avec -P les huit onglets
         [Fact]
         public void ModeOperateurEtMaintenance()
         {
@@ -21,7 +21,7 @@ namespace InterfacePotence.Tests
                 Assert.Equal(8, Champ<TabControl>(f, "Fonctions").TabPages.Count);
         }
 
-        // J1 : un autre processus du même nom tourne déjà : Program.Main le dit et n'ouvre rien
+        // un autre processus du même nom tourne déjà : Program.Main le dit et n'ouvre rien
         [Fact]
         public void DeuxiemeLancement()
         {

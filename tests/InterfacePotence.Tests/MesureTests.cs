@@ -26,7 +26,7 @@ namespace InterfacePotence.Tests
             Mesure(f, 5);
         }
 
-        // J6 : tare automatique de chaque potence au démarrage, puis bouton "Tare" : moyenne de 100 lectures moins la tare système
+        // tare automatique de chaque potence au démarrage, puis bouton "Tare" : moyenne de 100 lectures moins la tare système
         [Fact]
         public void TareAuDemarrageEtParLeBouton()
         {
@@ -45,7 +45,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J7 : force = (moyenne mobile sur 5 points − tares) / sensibilité ; aiguille, Fmin, Fmax suivent la broche
+        // force = (moyenne mobile sur 5 points − tares) / sensibilité ; aiguille, Fmin, Fmax suivent la broche
         [Fact]
         public void ForceEnDirectEtBrocheEnPlace()
         {

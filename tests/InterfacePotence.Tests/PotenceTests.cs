@@ -44,7 +44,7 @@ namespace InterfacePotence.Tests
             return d.prms_usr[i].tare_usr;
         }
 
-        // J5 : deux potences ouvertes une seule fois, numéros de série et boutons P1/P2, programme par défaut écrit
+        // deux potences ouvertes une seule fois, numéros de série et boutons P1/P2, programme par défaut écrit
         [Fact]
         public void DeuxPotencesOuvertesAvecLeProgrammeParDefaut()
         {
@@ -66,7 +66,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J8 : P2 → programme choisi écrit dans la potence 2 ; carte présente : question MMC ; horloge réglée ; puis tare
+        // P2 → programme choisi écrit dans la potence 2 ; carte présente : question MMC ; horloge réglée ; puis tare
         [Fact]
         public void ChargerUnProgrammeDansLaPotence2()
         {
@@ -123,7 +123,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J9 : forces éditables ; aiguille, Fmin, Fmax de la broche en place modifiés puis envoyés : version "MOD"
+        // forces éditables ; aiguille, Fmin, Fmax de la broche en place modifiés puis envoyés : version "MOD"
         [Fact]
         public void ModifierLesForcesDeLaBroche()
         {

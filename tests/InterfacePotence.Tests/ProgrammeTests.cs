@@ -11,7 +11,7 @@ namespace InterfacePotence.Tests
     {
         const string Ligne = "CAL1;V2;A;1;2;3;B;4;5;6;C;7;8;9;D;10;11;12;E;13;14;15";
 
-        // J3 : le fichier maître (en-tête sauté) devient un <nom>.csv par programme, les anciens effacés, un nom
+        // le fichier maître (en-tête sauté) devient un <nom>.csv par programme, les anciens effacés, un nom
         // qui sort du dossier refusé ; sans fichier maître, la question de continuer est posée (répondre Non
         // appellerait Application.Exit, qui laisserait un WM_QUIT en attente pour les tests suivants)
         [Fact]
@@ -40,7 +40,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J13 : une ligne de 22 champs remplit les champs des 5 broches et inversement ; « enregistrer sous »
+        // une ligne de 22 champs remplit les champs des 5 broches et inversement ; « enregistrer sous »
         // écrit un fichier de programme que CSV_Prog charge
         [Fact]
         public void EditeurDeProgramme()

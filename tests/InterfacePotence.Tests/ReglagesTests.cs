@@ -23,7 +23,7 @@ namespace InterfacePotence.Tests
             return new Repondeur { formulaire = g => { Repondeur.Tous(g).OfType<TextBox>().First().Text = texte(); Clic(g, "button_OK"); } };
         }
 
-        // J2 : chaque réglage du fichier est montré dans son contrôle ; la langue en règle la culture et les messages
+        // chaque réglage du fichier est montré dans son contrôle ; la langue en règle la culture et les messages
         [Fact]
         public void ReglagesAuDemarrage()
         {
@@ -43,7 +43,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J4 : le nom lu au code barre, coupé à 12 caractères, est montré et écrit dans chaque potence
+        // le nom lu au code barre, coupé à 12 caractères, est montré et écrit dans chaque potence
         [Fact]
         public void IdentificationParCodeBarre()
         {
@@ -62,7 +62,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J10 : le mot de passe utilisateur ouvre l'onglet USR, l'administrateur GLOBAL et FIRMWARE, un faux rien
+        // le mot de passe utilisateur ouvre l'onglet USR, l'administrateur GLOBAL et FIRMWARE, un faux rien
         [Fact]
         public void MotDePasseDesPreferences()
         {
@@ -79,7 +79,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J11 : « valider » enregistre les réglages locaux, envoie bip et tous-les-pics à la potence, ferme l'onglet
+        // « valider » enregistre les réglages locaux, envoie bip et tous-les-pics à la potence, ferme l'onglet
         [Fact]
         public void ValiderReglagesUtilisateur()
         {
@@ -104,7 +104,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J12 : fichier maître choisi, réglages globaux enregistrés ; les interrupteurs montrent et cachent les onglets
+        // fichier maître choisi, réglages globaux enregistrés ; les interrupteurs montrent et cachent les onglets
         [Fact]
         public void ValiderReglagesGlobaux()
         {
@@ -133,7 +133,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J19 : la minuterie d'arrêt dure le nombre d'heures réglé et ferme la fenêtre
+        // la minuterie d'arrêt dure le nombre d'heures réglé et ferme la fenêtre
         [Fact]
         public void ArretSansActivite()
         {
@@ -147,7 +147,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J20 : une exception non traitée de l'interface est ajoutée à error.log du dossier local des statistiques
+        // une exception non traitée de l'interface est ajoutée à error.log du dossier local des statistiques
         [Fact]
         public void JournalDesErreurs()
         {
@@ -159,12 +159,12 @@ namespace InterfacePotence.Tests
                 {
                     // Les fenêtres des tests précédents restent abonnées (PATH_STAT_Local vide : error.log du dossier courant)
                     Directory.SetCurrentDirectory(DossierTemp());
-                    Application.OnThreadException(new Exception("panne J20"));
+                    Application.OnThreadException(new Exception("panne de test"));
                     Application.OnThreadException(new Exception("panne 2"));
                 }
                 finally { Directory.SetCurrentDirectory(courant); }
             string log = File.ReadAllText(Path.Combine(d, "error.log"));
-            Assert.Contains("panne J20\n\nStack Trace:", log);
+            Assert.Contains("panne de test\n\nStack Trace:", log);
             Assert.Contains("panne 2", log);
         }
 

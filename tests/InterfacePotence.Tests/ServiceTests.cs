@@ -29,7 +29,7 @@ namespace InterfacePotence.Tests
             return d;
         }
 
-        // J16 : m1, m2 sous charges connues ; sensibilité = (m2 − m1)/(p2 − p1), décalage en tare
+        // m1, m2 sous charges connues ; sensibilité = (m2 − m1)/(p2 − p1), décalage en tare
         // utilisateur, écart type affiché, bloc système enregistré dans la potence
         [Fact]
         public void Calibration()
@@ -55,7 +55,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J17 : tare système, tare utilisateur, enregistrement (écriture + reset) relus dans la potence
+        // tare système, tare utilisateur, enregistrement (écriture + reset) relus dans la potence
         [Fact]
         public void TaresSystemeEtUtilisateur()
         {
@@ -76,7 +76,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J17 : registre i2c écrit puis relu ; horloge réglée à une date puis à l'heure du PC, relue avec l'année
+        // registre i2c écrit puis relu ; horloge réglée à une date puis à l'heure du PC, relue avec l'année
         // sur quatre chiffres (poste des utilisateurs, culture fr-FR)
         [Fact]
         public void I2cEtHorloge()
@@ -114,7 +114,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J18 : la potence passe en mode bootloader (0x66), Bootloader/USBBootloader.exe est lancé
+        // la potence passe en mode bootloader (0x66), Bootloader/USBBootloader.exe est lancé
         // (Process.Start lève sinon), la fenêtre se ferme
         [Fact]
         public void MiseAJourDuFirmware()

@@ -21,7 +21,7 @@ namespace InterfacePotence.Tests
         // Données tracées par le graphe des statistiques (champs internes de la doublure NI)
         static double[] Trace(mainGUI f, string axe) { return Champ<double[]>(Champ<ScatterPlot>(f, "scatterPlot_Hist_0"), axe); }
 
-        // J14 : chaque pic ajoute une ligne à <série>_STAT.csv du dossier local, l'en-tête une seule fois
+        // chaque pic ajoute une ligne à <série>_STAT.csv du dossier local, l'en-tête une seule fois
         [Fact]
         public void PicsEnregistresSurLePC()
         {
@@ -52,7 +52,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J14 : au démarrage et à la fermeture, les fichiers locaux rejoignent le dossier réseau
+        // au démarrage et à la fermeture, les fichiers locaux rejoignent le dossier réseau
         // (en-tête une fois si le fichier réseau existe) et sont supprimés localement
         [Fact]
         public void StatistiquesVersLeReseau()
@@ -79,7 +79,7 @@ namespace InterfacePotence.Tests
             }
         }
 
-        // J15 : lecture de la carte, forces de la broche choisie en échantillons puis en histogramme,
+        // lecture de la carte, forces de la broche choisie en échantillons puis en histogramme,
         // "enregistrer sous" (en-tête + données), effacement seulement après Oui
         [Fact]
         public void StatistiquesDeLaCarte()
