@@ -50,7 +50,6 @@ namespace POTENCE_NEWTON
         {
 
             UInt32 numdevs = 0;
-            StringBuilder devname = new StringBuilder(256);
 
             // Fermer les potences en échec ici, hors de toute commande : les index restent valables pendant les commandes
             foreach (int i in Devices_en_defaut.Distinct().OrderByDescending(n => n)) close_Device(i);
@@ -125,7 +124,7 @@ namespace POTENCE_NEWTON
         {
             try
             {
-                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Close(DeviceHandles.ElementAt<IntPtr>(DevNum));
+                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Close(DeviceHandles[DevNum]);
                 prms_sys.RemoveAt(DevNum);
                 prms_usr.RemoveAt(DevNum);
                 state_crnt.RemoveAt(DevNum);
@@ -144,15 +143,15 @@ namespace POTENCE_NEWTON
 
         private int Send_data(int handle_index, byte[] IOBuf, UInt32 IOBufSize)
         {
-            UInt32 numBytesRead = 0;
+            UInt32 numBytesWritten = 0;
             UInt32 numBytesWr = IOBufSize;
 
             if (is_PTNC)
             {
                 try
                 {
-                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_FlushBuffers(DeviceHandles.ElementAt<IntPtr>(handle_index), 0, 0);
-                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(DeviceHandles.ElementAt<IntPtr>(handle_index), IOBuf, numBytesWr, ref numBytesRead, 0);
+                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_FlushBuffers(DeviceHandles[handle_index], 0, 0);
+                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(DeviceHandles[handle_index], IOBuf, numBytesWr, ref numBytesWritten, 0);
 
                     if (SLUSBXpressDLL.Status != SLUSBXpressDLL.ERROR_SUCCESS)
                     {
@@ -181,16 +180,16 @@ namespace POTENCE_NEWTON
             {
                 try
                 {
-                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_CheckRXQueue(DeviceHandles.ElementAt<IntPtr>(handle_index), ref numBy, ref rxf);
+                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_CheckRXQueue(DeviceHandles[handle_index], ref numBy, ref rxf);
                     if (rxf == 0x01)
-                        SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_FlushBuffers(DeviceHandles.ElementAt<IntPtr>(handle_index), 0, 0);
+                        SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_FlushBuffers(DeviceHandles[handle_index], 0, 0);
 
-                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(DeviceHandles.ElementAt<IntPtr>(handle_index), IOBuf, numBytesRe, ref numBytesRd, 0);
+                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(DeviceHandles[handle_index], IOBuf, numBytesRe, ref numBytesRd, 0);
 
                     if (SLUSBXpressDLL.Status != SLUSBXpressDLL.ERROR_SUCCESS)
                     {
                         if (SLUSBXpressDLL.Status == SLUSBXpressDLL.ERROR_DEVICE_NOT_OPENED)
-                            SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_FlushBuffers(DeviceHandles.ElementAt<IntPtr>(handle_index), 0, 0);
+                            SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_FlushBuffers(DeviceHandles[handle_index], 0, 0);
                     }
                 }
                 catch
@@ -213,65 +212,65 @@ namespace POTENCE_NEWTON
         public void Send_Command(int device_index, byte cmd_nbr, ref byte[] Buf)
         {
 
-            Byte[] numBytesWr = new Byte[256];
-            Byte[] numBytesRd = new Byte[256];
+            Byte[] Buf_Wr = new Byte[256];
+            Byte[] Buf_Rd = new Byte[256];
             Byte[] STAT_BUFFER;
 
             int STAT_LEN = 0;
 
-            numBytesWr[0] = cmd_nbr;
+            Buf_Wr[0] = cmd_nbr;
 
             if (is_PTNC)
             {
                 switch (cmd_nbr)
                 {
                     case 0xFF: /* Lire paramètre système */
-                        Send_data(device_index, numBytesWr, 1);
-                        if (Get_data(device_index, ref numBytesRd, 23) == 23)
+                        Send_data(device_index, Buf_Wr, 1);
+                        if (Get_data(device_index, ref Buf_Rd, 23) == 23)
                         {
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).Device_SN = Encoding.ASCII.GetString(numBytesRd, 0, 10).Trim(charsToTrim);
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).gamme = ((UInt32)numBytesRd[10] << 8) + numBytesRd[11];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).sensibility = ((UInt32)numBytesRd[12] << 8) + numBytesRd[13];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).sens_fact = ((UInt32)numBytesRd[14] << 8) + numBytesRd[15];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).tare = ((UInt32)numBytesRd[16] << 8) + numBytesRd[17];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).seuil = ((UInt32)numBytesRd[18] << 8) + numBytesRd[19];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).tmp_length = numBytesRd[20];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).delay = numBytesRd[21];
-                            prms_sys.ElementAt<PARAMETERS_SYS>(device_index).offset_num_broche = (sbyte)numBytesRd[22];
+                            prms_sys[device_index].Device_SN = Encoding.ASCII.GetString(Buf_Rd, 0, 10).Trim(charsToTrim);
+                            prms_sys[device_index].gamme = ((UInt32)Buf_Rd[10] << 8) + Buf_Rd[11];
+                            prms_sys[device_index].sensibility = ((UInt32)Buf_Rd[12] << 8) + Buf_Rd[13];
+                            prms_sys[device_index].sens_fact = ((UInt32)Buf_Rd[14] << 8) + Buf_Rd[15];
+                            prms_sys[device_index].tare = ((UInt32)Buf_Rd[16] << 8) + Buf_Rd[17];
+                            prms_sys[device_index].seuil = ((UInt32)Buf_Rd[18] << 8) + Buf_Rd[19];
+                            prms_sys[device_index].tmp_length = Buf_Rd[20];
+                            prms_sys[device_index].delay = Buf_Rd[21];
+                            prms_sys[device_index].offset_num_broche = (sbyte)Buf_Rd[22];
                         }
                         break;
 
                     case 0xFE: /* Lire paramètres utilisateur */
-                        Send_data(device_index, numBytesWr, 1);
-                        if (Get_data(device_index, ref numBytesRd, 16) == 16)
+                        Send_data(device_index, Buf_Wr, 1);
+                        if (Get_data(device_index, ref Buf_Rd, 16) == 16)
                         {
-                            prms_usr.ElementAt<PARAMETERS_USR>(device_index).usrnm = Encoding.ASCII.GetString(numBytesRd, 0, 12).Trim(charsToTrim);
-                            prms_usr.ElementAt<PARAMETERS_USR>(device_index).store_all_peaks = (numBytesRd[12]);
-                            prms_usr.ElementAt<PARAMETERS_USR>(device_index).beep_duration = (numBytesRd[13]);
-                            prms_usr.ElementAt<PARAMETERS_USR>(device_index).tare_usr = (numBytesRd[14] << 8) + (numBytesRd[15]);
-                            if (prms_usr.ElementAt<PARAMETERS_USR>(device_index).tare_usr > 32767)
-                                prms_usr.ElementAt<PARAMETERS_USR>(device_index).tare_usr -= 65536;
+                            prms_usr[device_index].usrnm = Encoding.ASCII.GetString(Buf_Rd, 0, 12).Trim(charsToTrim);
+                            prms_usr[device_index].store_all_peaks = (Buf_Rd[12]);
+                            prms_usr[device_index].beep_duration = (Buf_Rd[13]);
+                            prms_usr[device_index].tare_usr = (Buf_Rd[14] << 8) + (Buf_Rd[15]);
+                            if (prms_usr[device_index].tare_usr > 32767)
+                                prms_usr[device_index].tare_usr -= 65536;
                         }
                         break;
 
                     case 0xFD: /* Lire paramètres du programme */
-                        Send_data(device_index, numBytesWr, 1);
-                        if (Get_data(device_index, ref numBytesRd, 75) == 75)
+                        Send_data(device_index, Buf_Wr, 1);
+                        if (Get_data(device_index, ref Buf_Rd, 75) == 75)
                         {
-                            prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).name = Encoding.ASCII.GetString(numBytesRd, 0, 14).Trim(charsToTrim);
-                            prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).version = Encoding.ASCII.GetString(numBytesRd, 14, 6).Trim(charsToTrim);
-                            prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info.Clear();
+                            prgrm_chsg[device_index].name = Encoding.ASCII.GetString(Buf_Rd, 0, 14).Trim(charsToTrim);
+                            prgrm_chsg[device_index].version = Encoding.ASCII.GetString(Buf_Rd, 14, 6).Trim(charsToTrim);
+                            prgrm_chsg[device_index].b_info.Clear();
 
-                            for (uint i = 0; i < 5; i++)
+                            for (int i = 0; i < 5; i++)
                             {
                                 BRCH_INF buffer = new BRCH_INF();
 
-                                buffer.a_name = Encoding.ASCII.GetString(numBytesRd, 20 + (int)i * 11, 5).Trim(charsToTrim);
-                                buffer.Fmin = ((UInt32)numBytesRd[0 + 25 + (int)i * 11] << 8) + numBytesRd[1 + 25 + (int)i * 11];
-                                buffer.Fmax = ((UInt32)numBytesRd[0 + 27 + (int)i * 11] << 8) + numBytesRd[1 + 27 + (int)i * 11];
-                                buffer.Fbeep = ((UInt32)numBytesRd[0 + 29 + (int)i * 11] << 8) + numBytesRd[1 + 29 + (int)i * 11];
+                                buffer.a_name = Encoding.ASCII.GetString(Buf_Rd, 20 + i * 11, 5).Trim(charsToTrim);
+                                buffer.Fmin = ((UInt32)Buf_Rd[0 + 25 + i * 11] << 8) + Buf_Rd[1 + 25 + i * 11];
+                                buffer.Fmax = ((UInt32)Buf_Rd[0 + 27 + i * 11] << 8) + Buf_Rd[1 + 27 + i * 11];
+                                buffer.Fbeep = ((UInt32)Buf_Rd[0 + 29 + i * 11] << 8) + Buf_Rd[1 + 29 + i * 11];
 
-                                prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info.Add(buffer);
+                                prgrm_chsg[device_index].b_info.Add(buffer);
                             }
                         }
                         break;
@@ -279,159 +278,158 @@ namespace POTENCE_NEWTON
                     case 0xFC: /* Lire etat broche */
                         for (int i = 0; i < DeviceHandles.Count; i++)
                         {
-                            Send_data(i, numBytesWr, 1);
-                            if (Get_data(i, ref numBytesRd, 8) == 8)
+                            Send_data(i, Buf_Wr, 1);
+                            if (Get_data(i, ref Buf_Rd, 8) == 8)
                             {
-                                state_prvs.ElementAt<ETAT>(i).is_MMCCard = state_crnt.ElementAt<ETAT>(i).is_MMCCard;
-                                state_prvs.ElementAt<ETAT>(i).no_broche = state_crnt.ElementAt<ETAT>(i).no_broche;
-                                state_prvs.ElementAt<ETAT>(i).ADC_F = state_crnt.ElementAt<ETAT>(i).ADC_F;
-                                state_prvs.ElementAt<ETAT>(i).pics_cntr = state_crnt.ElementAt<ETAT>(i).pics_cntr;
-                                state_prvs.ElementAt<ETAT>(i).RTC_Vbat = state_crnt.ElementAt<ETAT>(i).RTC_Vbat;
-                                state_prvs.ElementAt<ETAT>(i).RTC_osc = state_crnt.ElementAt<ETAT>(i).RTC_osc;
+                                state_prvs[i].is_MMCCard = state_crnt[i].is_MMCCard;
+                                state_prvs[i].no_broche = state_crnt[i].no_broche;
+                                state_prvs[i].ADC_F = state_crnt[i].ADC_F;
+                                state_prvs[i].pics_cntr = state_crnt[i].pics_cntr;
+                                state_prvs[i].RTC_Vbat = state_crnt[i].RTC_Vbat;
+                                state_prvs[i].RTC_osc = state_crnt[i].RTC_osc;
 
-                                state_crnt.ElementAt<ETAT>(i).is_MMCCard = numBytesRd[0];
-                                state_crnt.ElementAt<ETAT>(i).no_broche = numBytesRd[1];
-                                state_crnt.ElementAt<ETAT>(i).ADC_F = ((UInt32)numBytesRd[2] << 8) + numBytesRd[3];
-                                state_crnt.ElementAt<ETAT>(i).pics_cntr = ((UInt32)numBytesRd[4] << 8) + numBytesRd[5];
-                                state_crnt.ElementAt<ETAT>(i).RTC_Vbat = numBytesRd[6];
-                                state_crnt.ElementAt<ETAT>(i).RTC_osc = numBytesRd[7];
+                                state_crnt[i].is_MMCCard = Buf_Rd[0];
+                                state_crnt[i].no_broche = Buf_Rd[1];
+                                state_crnt[i].ADC_F = ((UInt32)Buf_Rd[2] << 8) + Buf_Rd[3];
+                                state_crnt[i].pics_cntr = ((UInt32)Buf_Rd[4] << 8) + Buf_Rd[5];
+                                state_crnt[i].RTC_Vbat = Buf_Rd[6];
+                                state_crnt[i].RTC_osc = Buf_Rd[7];
 
-                                if (state_crnt.ElementAt<ETAT>(i).no_broche > 4)
-                                    state_crnt.ElementAt<ETAT>(i).no_broche = 4;
+                                if (state_crnt[i].no_broche > 4)
+                                    state_crnt[i].no_broche = 4;
                             }
                         }
 
                         break;
 
                     case 0xFB: /* Lire pic*/
-                        Send_data(device_index, numBytesWr, 1);
-                        if (Get_data(device_index, ref numBytesRd, 10) == 10)
+                        Send_data(device_index, Buf_Wr, 1);
+                        if (Get_data(device_index, ref Buf_Rd, 10) == 10)
                         {
-                            pkInfo.Broche = numBytesRd[0];
-                            pkInfo.Force = ((UInt32)numBytesRd[1] << 8) + numBytesRd[2];
-                            pkInfo.rtc = new DateTime(2000 + numBytesRd[9], numBytesRd[8], numBytesRd[7], numBytesRd[5], numBytesRd[4], numBytesRd[3]);
+                            pkInfo.Broche = Buf_Rd[0];
+                            pkInfo.Force = ((UInt32)Buf_Rd[1] << 8) + Buf_Rd[2];
+                            pkInfo.rtc = new DateTime(2000 + Buf_Rd[9], Buf_Rd[8], Buf_Rd[7], Buf_Rd[5], Buf_Rd[4], Buf_Rd[3]);
                         }
                         break;
 
                     case 0xEF: /* Hardware reset */
-                        Send_data(device_index, numBytesWr, 1);
-                        Get_data(device_index, ref numBytesRd, 23);
+                        Send_data(device_index, Buf_Wr, 1);
+                        Get_data(device_index, ref Buf_Rd, 23);
                         break;
 
                     case 0xEE: /* Effacer entête de données */
-                        Send_data(device_index, numBytesWr, 1);
-                        Get_data(device_index, ref numBytesRd, 18);
+                        Send_data(device_index, Buf_Wr, 1);
+                        Get_data(device_index, ref Buf_Rd, 18);
                         break;
 
                     case 0xED: /* Resynchronisation */
-                        Send_data(device_index, numBytesWr, 1);
-                        Get_data(device_index, ref numBytesRd, 75);
+                        Send_data(device_index, Buf_Wr, 1);
+                        Get_data(device_index, ref Buf_Rd, 75);
                         break;
 
                     case 0xDF: /* Écrire paramètres système */
                         /* Num Série (10)[1,2,3,4,5,6,7,8,9,10] + Gamme(2)[11,12] + Sensibilité(2)[13,14] + Sens Fact (2)[15,16] + Tare(2)[17,18] + Seuil (2)[19,20] + Longueur TMP (1) [21] + Retardateur (1) [22] + Decallage (1) [23]*/
                         byte[] TMP_BUF;
-                        Encoding.ASCII.GetBytes(prms_sys.ElementAt<PARAMETERS_SYS>(device_index).Device_SN, 0, Math.Min(10, prms_sys.ElementAt<PARAMETERS_SYS>(device_index).Device_SN.Length), numBytesWr, 1);
-                        TMP_BUF = BitConverter.GetBytes(prms_sys.ElementAt<PARAMETERS_SYS>(device_index).gamme); numBytesWr[11] = TMP_BUF[1]; numBytesWr[12] = TMP_BUF[0];
-                        TMP_BUF = BitConverter.GetBytes(prms_sys.ElementAt<PARAMETERS_SYS>(device_index).sensibility); numBytesWr[13] = TMP_BUF[1]; numBytesWr[14] = TMP_BUF[0];
-                        TMP_BUF = BitConverter.GetBytes(prms_sys.ElementAt<PARAMETERS_SYS>(device_index).sens_fact); numBytesWr[15] = TMP_BUF[1]; numBytesWr[16] = TMP_BUF[0];
-                        TMP_BUF = BitConverter.GetBytes(prms_sys.ElementAt<PARAMETERS_SYS>(device_index).tare); numBytesWr[17] = TMP_BUF[1]; numBytesWr[18] = TMP_BUF[0];
-                        TMP_BUF = BitConverter.GetBytes(prms_sys.ElementAt<PARAMETERS_SYS>(device_index).seuil); numBytesWr[19] = TMP_BUF[1]; numBytesWr[20] = TMP_BUF[0];
-                        numBytesWr[21] = prms_sys.ElementAt<PARAMETERS_SYS>(device_index).tmp_length;
-                        numBytesWr[22] = prms_sys.ElementAt<PARAMETERS_SYS>(device_index).delay;
-                        numBytesWr[23] = (byte) prms_sys.ElementAt<PARAMETERS_SYS>(device_index).offset_num_broche;
-                        Send_data(device_index, numBytesWr, 24);
+                        Encoding.ASCII.GetBytes(prms_sys[device_index].Device_SN, 0, Math.Min(10, prms_sys[device_index].Device_SN.Length), Buf_Wr, 1);
+                        TMP_BUF = BitConverter.GetBytes(prms_sys[device_index].gamme); Buf_Wr[11] = TMP_BUF[1]; Buf_Wr[12] = TMP_BUF[0];
+                        TMP_BUF = BitConverter.GetBytes(prms_sys[device_index].sensibility); Buf_Wr[13] = TMP_BUF[1]; Buf_Wr[14] = TMP_BUF[0];
+                        TMP_BUF = BitConverter.GetBytes(prms_sys[device_index].sens_fact); Buf_Wr[15] = TMP_BUF[1]; Buf_Wr[16] = TMP_BUF[0];
+                        TMP_BUF = BitConverter.GetBytes(prms_sys[device_index].tare); Buf_Wr[17] = TMP_BUF[1]; Buf_Wr[18] = TMP_BUF[0];
+                        TMP_BUF = BitConverter.GetBytes(prms_sys[device_index].seuil); Buf_Wr[19] = TMP_BUF[1]; Buf_Wr[20] = TMP_BUF[0];
+                        Buf_Wr[21] = prms_sys[device_index].tmp_length;
+                        Buf_Wr[22] = prms_sys[device_index].delay;
+                        Buf_Wr[23] = (byte) prms_sys[device_index].offset_num_broche;
+                        Send_data(device_index, Buf_Wr, 24);
 
                         System.Threading.Thread.Sleep(200);
                         break;
 
                     case 0xDE: /* Écrire paramètres utilisateur */
-                        Encoding.ASCII.GetBytes(prms_usr.ElementAt<PARAMETERS_USR>(device_index).usrnm, 0, Math.Min(12, prms_usr.ElementAt<PARAMETERS_USR>(device_index).usrnm.Length), numBytesWr, 1);
-                        numBytesWr[13] = prms_usr.ElementAt<PARAMETERS_USR>(device_index).store_all_peaks;
-                        numBytesWr[14] = prms_usr.ElementAt<PARAMETERS_USR>(device_index).beep_duration;
-                        TMP_BUF = BitConverter.GetBytes(prms_usr.ElementAt<PARAMETERS_USR>(device_index).tare_usr);
-                        numBytesWr[15] = TMP_BUF[1];
-                        numBytesWr[16] = TMP_BUF[0];
-                        Send_data(device_index, numBytesWr, 17);
+                        Encoding.ASCII.GetBytes(prms_usr[device_index].usrnm, 0, Math.Min(12, prms_usr[device_index].usrnm.Length), Buf_Wr, 1);
+                        Buf_Wr[13] = prms_usr[device_index].store_all_peaks;
+                        Buf_Wr[14] = prms_usr[device_index].beep_duration;
+                        TMP_BUF = BitConverter.GetBytes(prms_usr[device_index].tare_usr);
+                        Buf_Wr[15] = TMP_BUF[1];
+                        Buf_Wr[16] = TMP_BUF[0];
+                        Send_data(device_index, Buf_Wr, 17);
                         System.Threading.Thread.Sleep(200);
                         break;
 
                     case 0xDD: /* Écrire paramètres Programme */
-                        Encoding.ASCII.GetBytes(prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).name, 0, Math.Min(14, prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).name.Length), numBytesWr, 1);
-                        Encoding.ASCII.GetBytes(prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).version, 0, Math.Min(6, prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).version.Length), numBytesWr, 15);
-                        for (uint i = 0; i < 5; i++)
+                        Encoding.ASCII.GetBytes(prgrm_chsg[device_index].name, 0, Math.Min(14, prgrm_chsg[device_index].name.Length), Buf_Wr, 1);
+                        Encoding.ASCII.GetBytes(prgrm_chsg[device_index].version, 0, Math.Min(6, prgrm_chsg[device_index].version.Length), Buf_Wr, 15);
+                        for (int i = 0; i < 5; i++)
                         {
-                            Encoding.ASCII.GetBytes(prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info[(int)i].a_name, 0, prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info[(int)i].a_name.Length, numBytesWr, 21 + (int)i * 11);
-                            TMP_BUF = BitConverter.GetBytes(prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info[(int)i].Fmin); numBytesWr[26 + (int)i * 11] = TMP_BUF[1]; numBytesWr[26 + (int)i * 11 + 1] = TMP_BUF[0];
-                            TMP_BUF = BitConverter.GetBytes(prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info[(int)i].Fmax); numBytesWr[26 + (int)i * 11 + 2] = TMP_BUF[1]; numBytesWr[26 + (int)i * 11 + 3] = TMP_BUF[0];
-                            TMP_BUF = BitConverter.GetBytes(prgrm_chsg.ElementAt<PROGRAM_CHSG>(device_index).b_info[(int)i].Fbeep); numBytesWr[26 + (int)i * 11 + 4] = TMP_BUF[1]; numBytesWr[26 + (int)i * 11 + 5] = TMP_BUF[0];
+                            Encoding.ASCII.GetBytes(prgrm_chsg[device_index].b_info[i].a_name, 0, prgrm_chsg[device_index].b_info[i].a_name.Length, Buf_Wr, 21 + i * 11);
+                            TMP_BUF = BitConverter.GetBytes(prgrm_chsg[device_index].b_info[i].Fmin); Buf_Wr[26 + i * 11] = TMP_BUF[1]; Buf_Wr[26 + i * 11 + 1] = TMP_BUF[0];
+                            TMP_BUF = BitConverter.GetBytes(prgrm_chsg[device_index].b_info[i].Fmax); Buf_Wr[26 + i * 11 + 2] = TMP_BUF[1]; Buf_Wr[26 + i * 11 + 3] = TMP_BUF[0];
+                            TMP_BUF = BitConverter.GetBytes(prgrm_chsg[device_index].b_info[i].Fbeep); Buf_Wr[26 + i * 11 + 4] = TMP_BUF[1]; Buf_Wr[26 + i * 11 + 5] = TMP_BUF[0];
                         }
-                        Send_data(device_index, numBytesWr, 76);
+                        Send_data(device_index, Buf_Wr, 76);
                         System.Threading.Thread.Sleep(200);
                         break;
 
                     case 0xAF: /* Lire i2c indirecte */
-                        numBytesWr[1] = bus_i2c.address;
-                        numBytesWr[2] = bus_i2c.register;
-                        Send_data(device_index, numBytesWr, 3);
-                        Get_data(device_index, ref numBytesRd, 1);
-                        bus_i2c.data = numBytesRd[0];
+                        Buf_Wr[1] = bus_i2c.address;
+                        Buf_Wr[2] = bus_i2c.register;
+                        Send_data(device_index, Buf_Wr, 3);
+                        Get_data(device_index, ref Buf_Rd, 1);
+                        bus_i2c.data = Buf_Rd[0];
                         break;
 
                     case 0xAE: /* Écrire i2c indirecte */
-                        numBytesWr[1] = bus_i2c.address;
-                        numBytesWr[2] = bus_i2c.register;
-                        numBytesWr[3] = bus_i2c.data;
-                        Send_data(device_index, numBytesWr, 4);
+                        Buf_Wr[1] = bus_i2c.address;
+                        Buf_Wr[2] = bus_i2c.register;
+                        Buf_Wr[3] = bus_i2c.data;
+                        Send_data(device_index, Buf_Wr, 4);
                         break;
 
                     case 0xBE: /* Synchroniser RTC */
-                        numBytesWr[1] = (byte)DT.Second;
-                        numBytesWr[2] = (byte)DT.Minute;
-                        numBytesWr[3] = (byte)DT.Hour;
-                        numBytesWr[4] = (byte)0;
-                        numBytesWr[5] = (byte)DT.Day;
-                        numBytesWr[6] = (byte)DT.Month;
-                        numBytesWr[7] = (byte)(DT.Year % 100);
-                        Send_data(device_index, numBytesWr, 8);
+                        Buf_Wr[1] = (byte)DT.Second;
+                        Buf_Wr[2] = (byte)DT.Minute;
+                        Buf_Wr[3] = (byte)DT.Hour;
+                        Buf_Wr[4] = 0;
+                        Buf_Wr[5] = (byte)DT.Day;
+                        Buf_Wr[6] = (byte)DT.Month;
+                        Buf_Wr[7] = (byte)(DT.Year % 100);
+                        Send_data(device_index, Buf_Wr, 8);
                         break;
 
                     case 0xBF: /* Lire RTC */
-                        Send_data(device_index, numBytesWr, 1);
-                        if (Get_data(device_index, ref numBytesRd, 7) == 7)
-                            DT = new DateTime(2000 + numBytesRd[6], numBytesRd[5], numBytesRd[4], numBytesRd[2], numBytesRd[1], numBytesRd[0]);
+                        Send_data(device_index, Buf_Wr, 1);
+                        if (Get_data(device_index, ref Buf_Rd, 7) == 7)
+                            DT = new DateTime(2000 + Buf_Rd[6], Buf_Rd[5], Buf_Rd[4], Buf_Rd[2], Buf_Rd[1], Buf_Rd[0]);
                         break;
 
                     case 0xCD: /* Lire stream data*/
-                        Send_data(device_index, numBytesWr, 1);
+                        Send_data(device_index, Buf_Wr, 1);
                         int nbTrys = 0;
-                        STAT_BUFFER = new byte[numBytesRd.Length];
+                        STAT_BUFFER = new byte[Buf_Rd.Length];
                         do 
                         {
-                            STAT_LEN = Get_data(device_index, ref numBytesRd, (uint)numBytesRd.Length);
-                            STAT_TMP = new byte[numBytesRd.Length * nbTrys + STAT_LEN];
-                            Array.ConstrainedCopy(numBytesRd, 0, STAT_TMP, nbTrys * numBytesRd.Length, STAT_LEN);
+                            STAT_LEN = Get_data(device_index, ref Buf_Rd, (uint)Buf_Rd.Length);
+                            STAT_TMP = new byte[Buf_Rd.Length * nbTrys + STAT_LEN];
+                            Array.ConstrainedCopy(Buf_Rd, 0, STAT_TMP, nbTrys * Buf_Rd.Length, STAT_LEN);
 
                             if (nbTrys > 0)
                                 Array.ConstrainedCopy(STAT_BUFFER, 0, STAT_TMP, 0, STAT_BUFFER.Length);
                             nbTrys++;
-                            STAT_BUFFER = new byte[STAT_TMP.Length];
                             STAT_BUFFER = STAT_TMP;
                         }
-                        while (STAT_LEN == numBytesRd.Length);
+                        while (STAT_LEN == Buf_Rd.Length);
                         break;
 
                     case 0xCC: /* Lire toutes la data vermean */
-                        Send_data(device_index, numBytesWr, 1);
-                        Get_data(device_index, ref numBytesRd, 75);
+                        Send_data(device_index, Buf_Wr, 1);
+                        Get_data(device_index, ref Buf_Rd, 75);
                         break;
 
                     case 0xCE:
-                        Send_data(device_index, numBytesWr, 1);
+                        Send_data(device_index, Buf_Wr, 1);
                         break;
 
                     default:
-                        Send_data(device_index, numBytesWr, 1);
+                        Send_data(device_index, Buf_Wr, 1);
                         break;
                 }
             }
