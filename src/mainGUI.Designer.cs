@@ -1947,7 +1947,7 @@ namespace InterfacePotence
             resources.ApplyResources(this.upgrade_firmware, "upgrade_firmware");
             this.upgrade_firmware.Name = "upgrade_firmware";
             this.upgrade_firmware.UseVisualStyleBackColor = true;
-            this.upgrade_firmware.Click += new System.EventHandler(this.button1_Click);
+            this.upgrade_firmware.Click += new System.EventHandler(this.upgrade_firmware_Click);
             // 
             // statutConnection
             // 

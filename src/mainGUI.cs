@@ -311,7 +311,7 @@ namespace InterfacePotence
 
                 }
 
-                ADC_F = Enumerable.ToArray<uint>(Enumerable.Repeat<uint>(Interface_Etat.ADC_F, 5));
+                ADC_F = Enumerable.Repeat(Interface_Etat.ADC_F, 5).ToArray();
                 curve_F = new double[1000];
                 curve_index = 0;
 
@@ -349,7 +349,7 @@ namespace InterfacePotence
         private void refresh_PRMS_USR()
         {
             p_usr_allpeaks.Checked = Convert.ToBoolean(Interface_PRM_USR.store_all_peaks);
-            p_usr_beep_duration.Value = (double)(Interface_PRM_USR.beep_duration) * p_usr_beep_duration.Range.Maximum / 255;
+            p_usr_beep_duration.Value = Interface_PRM_USR.beep_duration * p_usr_beep_duration.Range.Maximum / 255;
             p_usr_tare.Value = Interface_PRM_USR.tare_usr;
         }
 
@@ -357,9 +357,9 @@ namespace InterfacePotence
         {
             no_broche.Value = Interface_Etat.no_broche + Interface_PRM_SYS.offset_num_broche;
             nom_aiguille.Text = Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].a_name;
-            numeric_Fmax.Value = (double)Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].Fmax;
+            numeric_Fmax.Value = Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].Fmax;
             slide_Fmax.Value = Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].Fmax;
-            numeric_Fmin.Value = (double)Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].Fmin;
+            numeric_Fmin.Value = Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].Fmin;
             slide_Fmin.Value = Interface_PRG_CHSG.b_info[Interface_Etat.no_broche].Fmin; 
 
             CSV_Prog _CSV = new CSV_Prog();
@@ -399,7 +399,7 @@ namespace InterfacePotence
                             Interface_PRM_USR = device.prms_usr[device.active_device_No];
                             Interface_PRG_CHSG = device.prgrm_chsg[device.active_device_No];
                             Interface_Etat = device.state_crnt[device.active_device_No];
-                            ADC_F = Enumerable.ToArray<uint>(Enumerable.Repeat<uint>(Interface_Etat.ADC_F, 5));
+                            ADC_F = Enumerable.Repeat(Interface_Etat.ADC_F, 5).ToArray();
                         }
 
                         statutConnection.Text = device.ndev + " / ";
@@ -564,8 +564,8 @@ namespace InterfacePotence
             for (int i = 0; i < ADC_F.Length; i++) ADC_F_mobile += ADC_F[i];
             ADC_F_mobile /= ADC_F.Length;
 
-            if (curve_index >= 1000) curve_index = 0;
-            numeric_Force.Value = (((double)ADC_F_mobile - Tare) / p_sys_sensibility.Value);
+            if (curve_index >= curve_F.Length) curve_index = 0;
+            numeric_Force.Value = ((ADC_F_mobile - Tare) / p_sys_sensibility.Value);
             {
                 this.curve_F[curve_index++] = this.numeric_Force.Value;
                 wfrm_F = AnalogWaveform<double>.FromArray1D(curve_F);
@@ -592,7 +592,7 @@ namespace InterfacePotence
             Interface_PRM_USR = device.prms_usr[device.active_device_No];
             Interface_PRG_CHSG = device.prgrm_chsg[device.active_device_No];
             Interface_Etat = device.state_crnt[device.active_device_No];
-            ADC_F = Enumerable.ToArray<uint>(Enumerable.Repeat<uint>(Interface_Etat.ADC_F, 5));
+            ADC_F = Enumerable.Repeat(Interface_Etat.ADC_F, 5).ToArray();
             
             refresh_PRGRM_CHSG();
             refresh_PRMS_SYS();
@@ -981,7 +981,7 @@ namespace InterfacePotence
                 if (device.is_PTNC) gamme = device.prms_sys[device.active_device_No].gamme;
                 if (is_stat)
                 {
-                    List<STAT_DATA> res = stat_data.FindAll(STAT_DATA => STAT_DATA.Broche_no == numeric_Bnb.Value);
+                    List<STAT_DATA> res = stat_data.FindAll(stat => stat.Broche_no == numeric_Bnb.Value);
                     force_number = new double[res.Count];
                     if (checkBox_hstgrm.Checked)
                     {
@@ -992,7 +992,7 @@ namespace InterfacePotence
                         yAxis_stat.Caption = "Occurences";
                         double[] X = new double[(int)numeric_StatDiv.Value];
                         for (int i = 0; i < X.Length; i++) X[i] = i * gamme / X.Length;
-                        scatterGraph1.PlotXY(X,eval_Stat(res.Select(STAT_DATA => STAT_DATA.Force_mes).ToArray(),(uint)numeric_StatDiv.Value,gamme));
+                        scatterGraph1.PlotXY(X,eval_Stat(res.Select(stat => stat.Force_mes).ToArray(),(uint)numeric_StatDiv.Value,gamme));
                     }
                     else
                     {
@@ -1002,7 +1002,7 @@ namespace InterfacePotence
                         xAxis_stat.Caption = "Sample";
                         yAxis_stat.Caption = "Force [N]";
                         for (int i = 0; i < force_number.Length; i++) force_number[i]=i+1;
-                        scatterGraph1.PlotXY(force_number, res.Select(STAT_DATA => STAT_DATA.Force_mes).ToArray());
+                        scatterGraph1.PlotXY(force_number, res.Select(stat => stat.Force_mes).ToArray());
                         
                     }
                 }
@@ -1064,7 +1064,7 @@ namespace InterfacePotence
             device.bus_i2c.address = (byte)i2c_adress.Value;
             device.bus_i2c.register = (byte)i2c_register.Value;
             device.Send_Command(0xaf);
-            i2c_data.Value = (double)device.bus_i2c.data;
+            i2c_data.Value = device.bus_i2c.data;
         }
 
         private void i2c_SET_Click(object sender, EventArgs e)
@@ -1083,16 +1083,16 @@ namespace InterfacePotence
 
         private void rtc_SET_Click(object sender, EventArgs e)
         {
-            bool isDONE = false;
+            bool isERROR = false;
             try
             {
                 device.DT = Convert.ToDateTime(Display_Date.Text, new System.Globalization.CultureInfo("fr-FR"));
             }
             catch
             {
-                isDONE = true;
+                isERROR = true;
             }
-            if (!isDONE)device.Send_Command(0xbe);
+            if (!isERROR)device.Send_Command(0xbe);
         }
 
         private void Get_current_Time_Click(object sender, EventArgs e)
@@ -1156,31 +1156,31 @@ namespace InterfacePotence
 
         private void set_PATH_CALIBRES_Local_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog ofD = new FolderBrowserDialog();
-            if (ofD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            FolderBrowserDialog fbD = new FolderBrowserDialog();
+            if (fbD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                PATH_CALIBRES_Local.Text = ofD.SelectedPath;
-                InterfaceParameters.global_PARAMS.PATH_CALIBRES_Local = ofD.SelectedPath;
+                PATH_CALIBRES_Local.Text = fbD.SelectedPath;
+                InterfaceParameters.global_PARAMS.PATH_CALIBRES_Local = fbD.SelectedPath;
             }
         }
 
         private void set_PATH_STAT_Network_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog ofD = new FolderBrowserDialog();
-            if (ofD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            FolderBrowserDialog fbD = new FolderBrowserDialog();
+            if (fbD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                PATH_STAT_Network.Text = ofD.SelectedPath;
-                InterfaceParameters.global_PARAMS.PATH_STAT_Network = ofD.SelectedPath;
+                PATH_STAT_Network.Text = fbD.SelectedPath;
+                InterfaceParameters.global_PARAMS.PATH_STAT_Network = fbD.SelectedPath;
             }
         }
 
         private void set_PATH_STAT_Local_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog ofD = new FolderBrowserDialog();
-            if (ofD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            FolderBrowserDialog fbD = new FolderBrowserDialog();
+            if (fbD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                PATH_STAT_Local.Text = ofD.SelectedPath;
-                InterfaceParameters.global_PARAMS.PATH_STAT_Local = ofD.SelectedPath;
+                PATH_STAT_Local.Text = fbD.SelectedPath;
+                InterfaceParameters.global_PARAMS.PATH_STAT_Local = fbD.SelectedPath;
             }
         }
 
@@ -1284,10 +1284,10 @@ namespace InterfacePotence
         private void prgm_saveas_Click(object sender, EventArgs e)
         {
             CSV_Prog _CSV = new CSV_Prog();
-            SaveFileDialog ofD = new SaveFileDialog();
-            ofD.Filter = "Program File | *.csv";
-            if (ofD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                _CSV.savePRG_line_to_File(prog_edit.Text, ofD.FileName);
+            SaveFileDialog sfD = new SaveFileDialog();
+            sfD.Filter = "Program File | *.csv";
+            if (sfD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                _CSV.savePRG_line_to_File(prog_edit.Text, sfD.FileName);
         }
 
         // Occurence lors de la modification du texte du fichier programme proposé
@@ -1343,7 +1343,7 @@ namespace InterfacePotence
         }
 
         #region Nouvelle fonction utilisée pour Upgrade Firmware
-        private void button1_Click(object sender, EventArgs e)
+        private void upgrade_firmware_Click(object sender, EventArgs e)
         {
             String baseDir = System.AppDomain.CurrentDomain.BaseDirectory;
 
@@ -1359,7 +1359,6 @@ namespace InterfacePotence
         {
             double[] res = new double[n];
             double delta=gamme/n;
-            res = new double[n];
             for (int j = 0; j < n; j++)
             {
                 res[j] = 0;
@@ -1496,13 +1495,13 @@ namespace InterfacePotence
                 string[] localFiles = Directory.GetFiles(InterfaceParameters.global_PARAMS.PATH_STAT_Local, "*.csv");
                 for (int i = 0; i < localFiles.Length; i++)
                 {
-                    StreamReader _STW = new StreamReader(localFiles[i]);
+                    StreamReader _STR = new StreamReader(localFiles[i]);
                     try
                     {
-                        if (File.Exists(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])))) _STW.ReadLine();
-                        File.AppendAllText(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])), _STW.ReadToEnd());
+                        if (File.Exists(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])))) _STR.ReadLine();
+                        File.AppendAllText(Path.Combine(InterfaceParameters.global_PARAMS.PATH_STAT_Network, Path.GetFileName(localFiles[i])), _STR.ReadToEnd());
                     }
-                    finally { _STW.Close(); }
+                    finally { _STR.Close(); }
                     File.Delete(localFiles[i]);
                 }
             }
